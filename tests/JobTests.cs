@@ -150,12 +150,7 @@ public class JobTests
         Assert.NotNull(GameObject.Find("wire_scene"));
         Host.Tap("steel_wire_button");
         Host.Wait(3.05f);
-        for (int spot = 3; spot <= 6; spot++)
-        {
-            Host.Drag("lazer", 0f, 0f);
-            Assert.Null(GameObject.Find("collider" + spot).GetComponent<BoxCollider2D>());
-            Host.Wait(5.4f);
-        }
+        Play.Drill(3, 6);
         Host.Tap("next_button");
         Assert.Equal(8, Application.loadedLevel);
     }
@@ -186,12 +181,7 @@ public class JobTests
         }
         Host.Tap("drill_button");
         Host.Wait(1.05f);
-        for (int spot = 1; spot <= 4; spot++)
-        {
-            Host.Drag("lazer", 0f, 0f);
-            Assert.Null(GameObject.Find("collider" + spot).GetComponent<BoxCollider2D>());
-            Host.Wait(5.4f);
-        }
+        Play.Drill(1, 4);
         Host.Tap("eyes_button");
         Assert.NotNull(GameObject.Find("eyes"));
         Host.Wait(2f);

@@ -53,6 +53,17 @@ static class Play
         Host.Wait(3.05f);
     }
 
+    /// <summary>Drags the laser onto each spot in turn; a drilled spot's collider is gone.</summary>
+    public static void Drill(int first, int last)
+    {
+        for (int spot = first; spot <= last; spot++)
+        {
+            Host.Drag("lazer", 0f, 0f);
+            Assert.Null(GameObject.Find("collider" + spot).GetComponent<BoxCollider2D>());
+            Host.Wait(5.4f);
+        }
+    }
+
     /// <summary>Taps the back button and expects that level.</summary>
     public static void Back(int level, int previous)
     {

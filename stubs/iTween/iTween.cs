@@ -11,7 +11,7 @@ public class iTween : MonoBehaviour
 {
     public enum EaseType { linear, easeOutBack, easeOutElastic, easeOutBounce, easeOutSine }
 
-    public enum LoopType { none, loop, pingPong }
+    public enum LoopType { loop, pingPong }
 
     string kind;
     Hashtable args;
@@ -98,12 +98,11 @@ public class iTween : MonoBehaviour
         Apply(At(Ease(done)));
         if (done < 1f)
             return;
-        var loop = args.Contains("looptype") ? (LoopType)args["looptype"] : LoopType.none;
-        if (loop == LoopType.none)
+        if (!args.Contains("looptype"))
             Destroy(this);
         args.Remove("delay");
         frames = 0;
-        if (loop == LoopType.pingPong)
+        if (args.Contains("looptype") && (LoopType)args["looptype"] == LoopType.pingPong)
             Array.Reverse(points);
         if (args.Contains("oncomplete"))
             ((args["oncompletetarget"] as GameObject) ?? gameObject).SendMessage((string)args["oncomplete"]);
