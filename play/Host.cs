@@ -145,6 +145,7 @@ public static class Host
         }
         button.Click();
         Engine.Frame();
+        Started();
     }
 
     /// <summary>
@@ -168,11 +169,23 @@ public static class Host
         }
         target.SendMessage("OnMouseUp");
         Engine.Frame();
+        Started();
     }
 
     public static void Wait(float seconds)
     {
         for (int i = 0; i < Math.Round(seconds / Engine.frameTime); i++)
+            Engine.Frame();
+        Started();
+    }
+
+    /// <summary>
+    /// One frame more when the last one loaded a level, so that its scripts have started before
+    /// the next command, as in the engine.
+    /// </summary>
+    static void Started()
+    {
+        if (Engine.levelLoaded)
             Engine.Frame();
     }
 

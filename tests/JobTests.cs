@@ -116,7 +116,7 @@ public class JobTests
     public void OuterChest_BatteryStandGlowUnlockInOrder()
     {
         Play.Back(6, 5);
-        Host.Load(6);
+        Play.Back(7, 6);
         Host.Tap("stand_button");
         Assert.Null(GameObject.Find("stands"));
         Host.Tap("battery_button");

@@ -21,6 +21,9 @@ namespace UnityEngine
         /// <summary>Builds a level's objects once it has loaded; the host sets it.</summary>
         public static Action<int> levelBuilder;
 
+        /// <summary>Whether the last frame loaded a level, whose scripts start in the next.</summary>
+        public static bool levelLoaded { get; private set; }
+
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly HashSet<string> destroyedNames = new HashSet<string>();
         internal static int pendingLevel = -1;
@@ -45,6 +48,7 @@ namespace UnityEngine
         {
             frame++;
             time = frame * frameTime;
+            levelLoaded = false;
             foreach (var script in Scripts())
                 if (!script.started && Live(script))
                 {
@@ -176,6 +180,7 @@ namespace UnityEngine
             routines.Clear();
             destroys.Clear();
             Application.loadedLevel = level;
+            levelLoaded = true;
             Console.WriteLine("level " + level);
             levelBuilder(level);
         }
