@@ -14,6 +14,9 @@ public class SlideEffect : MonoBehaviour {
     float speed;
     string axis;
 
+    public SlideEffect() {
+    }
+
     public SlideEffect(float angle,float time,float speed,string axis) {
 
         this.angle = angle;
