@@ -221,8 +221,6 @@ public class Drag1 : MonoBehaviour
     /// </summary>
     private void OnMouseUp()
     {
-        Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
-        Vector3 vector = Camera.main.ScreenToWorldPoint(position);
         Cursor.visible = true;
         // Uses the shared static saved on press; with only one press at a time, it belongs to this
         // same object.
