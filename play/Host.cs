@@ -20,7 +20,7 @@ public static class Host
 
     /// <summary>The laser's rest place in the chest and head scenes.</summary>
     static readonly Vector3 laserRest = new Vector3(2.604038f, 1.308263f, 0f);
-    static readonly Vector3 laserAway = new Vector3(7f, 1.308263f, 0f);
+    static readonly Vector3 laserAway = new Vector3(7f, laserRest.y, 0f);
 
     /// <summary>Loads the level and runs its first frame, so its scripts have started.</summary>
     public static void Load(int level)

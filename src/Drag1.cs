@@ -138,7 +138,7 @@ public class Drag1 : MonoBehaviour
                             UnityEngine.Object.Destroy(GameObject.Find("bluewirehandy1").GetComponent<iTween>());
                             iTween.Stop(GameObject.Find("bluewirehandy1"));
                             GameObject.Find("bluewirehandy1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-                            GameObject.Find("bluewirehandy1").transform.localScale = new Vector3(0f, 0f, 0f);
+                            GameObject.Find("bluewirehandy1").transform.localScale = Vector3.zero;
                             UnityEngine.Object.Destroy(GameObject.Find("Rect1").GetComponent<Drag>());
                             GameObject.Find("electric1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
                             GameObject.Find("bluewire").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);

@@ -16,7 +16,7 @@ namespace UnityEngine
     {
         /// <summary>Seconds of game time in one frame.</summary>
         public const double frameTime = 0.01;
-        const double margin = 1e-4;
+        internal const double margin = 1e-4;
 
         /// <summary>Builds a level's objects once it has loaded; the host sets it.</summary>
         public static Action<int> levelBuilder;

@@ -89,7 +89,7 @@ public class iTween : MonoBehaviour
         if (paused)
             return;
         frames++;
-        float run = (float)(frames * Engine.frameTime) - Number("delay", 0f) + 1e-4f;
+        float run = (float)(frames * Engine.frameTime) - Number("delay", 0f) + (float)Engine.margin;
         if (run < 0f)
             return;
         if (points == null)
