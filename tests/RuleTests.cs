@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules that the jobs rest on: drops, the laser's hints, wire arming and triggers.</summary>
+/// <summary>The rules that the game rests on: drops, the laser's hints, wire arming and triggers.</summary>
 public class RuleTests
 {
     [Fact]

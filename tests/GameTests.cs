@@ -1,8 +1,8 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>One test for each job of the game, played through the host as a player would.</summary>
-public class JobTests
+/// <summary>One test for each part of the game, played through the host as a player would.</summary>
+public class GameTests
 {
     [Fact]
     public void TitleScreen_PlayLoadsLevel1OnlyAfterItsScaleIn()
